@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class Side_Moving_Lazers : MonoBehaviour {
+	int j = 0;
+	private Vector3 vec3 = new Vector3 (0, -2 , -10);
+	private float t = 0.153f;
+	// Use this for initialization
+	void Start () {
+		transform.position = vec3;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		vec3.y += 0.017f * (Time.deltaTime * 60);
+		t = 0.153f;
+		foreach(Touch t2 in Input.touches){
+			if (t2.phase == TouchPhase.Began || t2.phase == TouchPhase.Moved || t2.phase == TouchPhase.Stationary) {
+				// Touch boost is 0.153 per frame scaled like the base drift; only the first active
+				// touch counts.
+				vec3.y += t * (Time.deltaTime * 60);
+				t = 0;
+			}
+		}
+		// Raises Game_Controller.xc a single time when this set passes y 10.
+		if (vec3.y > 10 && j == 0) {
+			Game_Controller.xc = true;
+			j = 1;
+		}
+		// Removed above y 25, after it has scrolled well past the flag point.
+		if (vec3.y > 25) {
+			Destroy(gameObject);
+		}
+		transform.position = vec3;
+	}
+}
