@@ -14,6 +14,8 @@ public static class Program
 	{
 		Scenes.Register();
 		Engine.LoadScene("Main Screen");
+		// The first frame is drawn before the player can touch anything.
+		Engine.Frame(none);
 		string line;
 		while (!Engine.HasQuit && (line = Console.ReadLine()) != null)
 			Command(line.Split(' ', StringSplitOptions.RemoveEmptyEntries));
@@ -96,32 +98,37 @@ public static class Program
 	}
 
 	/// <summary>
-	/// The scene's name, then each live object: its name, position, turn, scale, text, sprite, sound and
-	/// animator flags; then the ads that are showing.
+	/// The scene's name, then each live object under its parent: its name, position, turn, scale, text,
+	/// sprite, sound and animator flags; then the ads that are showing.
 	/// </summary>
 	static void Show()
 	{
 		Console.WriteLine("== " + Engine.Scene);
-		foreach (GameObject o in Engine.Objects)
-		{
-			string line = o.name + " " + o.transform.position;
-			float turn = o.transform.rotation.eulerAngles.z;
-			if (turn != 0f)
-				line += FormattableString.Invariant($" turned {turn:0}");
-			if (o.transform.localScale.x != 1f)
-				line += FormattableString.Invariant($" width {o.transform.localScale.x:0.00}");
-			string text = o.GetComponent<GUIText>()?.text ?? o.GetComponent<Text>()?.text;
-			if (text != null)
-				line += " \"" + text + "\"";
-			if (o.GetComponent<SpriteRenderer>()?.sprite != null)
-				line += " sprite " + o.GetComponent<SpriteRenderer>().sprite;
-			if (o.GetComponent<AudioSource>() != null)
-				line += o.GetComponent<AudioSource>().isPlaying ? " playing" : " paused";
-			if (o.GetComponent<Animator>()?.ToString() is string flags && flags != "")
-				line += " " + flags;
-			Console.WriteLine(line);
-		}
+		foreach (GameObject o in Engine.Objects.Where(o => o.transform.parent == null).ToList())
+			Show(o, "");
 		foreach (BlankAd ad in BlankAd.Showing)
 			Console.WriteLine("ad: " + ad);
+	}
+
+	static void Show(GameObject o, string indent)
+	{
+		string line = indent + o.name + " " + o.transform.position;
+		float turn = o.transform.rotation.eulerAngles.z;
+		if (turn != 0f)
+			line += FormattableString.Invariant($" turned {turn:0}");
+		if (o.transform.localScale.x != 1f)
+			line += FormattableString.Invariant($" width {o.transform.localScale.x:0.00}");
+		string text = o.GetComponent<GUIText>()?.text ?? o.GetComponent<Text>()?.text;
+		if (text != null)
+			line += " \"" + text + "\"";
+		if (o.GetComponent<SpriteRenderer>()?.sprite != null)
+			line += " sprite " + o.GetComponent<SpriteRenderer>().sprite;
+		if (o.GetComponent<AudioSource>() != null)
+			line += o.GetComponent<AudioSource>().isPlaying ? " playing" : " paused";
+		if (o.GetComponent<Animator>()?.ToString() is string flags && flags != "")
+			line += " " + flags;
+		Console.WriteLine(line);
+		foreach (GameObject child in Engine.Objects.Where(c => c.transform.parent == o.transform).ToList())
+			Show(child, indent + "  ");
 	}
 }

@@ -20,10 +20,8 @@ public class InstantiateScoreAndBest : MonoBehaviour
 		// init keeps the score and best objects from being created more than once.
 		if(instantiate == true && init == 0)
 		{
-			Instantiate(a);
-			Instantiate(b);
-			a.transform.SetParent(this.gameObject.transform);
-			b.transform.SetParent(this.gameObject.transform);
+			Instantiate(a).transform.SetParent(this.gameObject.transform);
+			Instantiate(b).transform.SetParent(this.gameObject.transform);
 			init++;
 		}
 	}

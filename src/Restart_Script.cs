@@ -11,12 +11,11 @@ public class Restart_Script : MonoBehaviour {
 	void Update () {
 		foreach(Touch t in Input.touches)
 		{
-			// Raw touch positions are screen pixels, so these bounds apply to pixel coordinates;
-			// the last test checks x again rather than y.
+			// Raw touch positions are screen pixels, so these bounds apply to pixel coordinates.
 			if(t.position.x >= -2.75f)
 				if(t.position.x <= -1.25f)
 					if(t.position.y >= 4f)
-						if(t.position.x <= 5f)
+						if(t.position.y <= 5f)
 						{
 							dest_spidey.reStart ();
 							Application.LoadLevel ("Game");

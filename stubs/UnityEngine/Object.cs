@@ -110,11 +110,12 @@ namespace UnityEngine
 	/// </summary>
 	public sealed class Transform : Component
 	{
-		internal Transform parent;
 		internal readonly List<Transform> children = new List<Transform>();
 		internal Vector3 localPosition;
 		public Quaternion rotation = Quaternion.identity;
 		public Vector3 localScale = new Vector3(1f, 1f, 1f);
+
+		public Transform parent { get; internal set; }
 
 		public Vector3 position
 		{
