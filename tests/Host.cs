@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Xunit;
 
 /// <summary>
@@ -25,12 +26,19 @@ static class Host
 			RedirectStandardOutput = true,
 		};
 		using Process host = Process.Start(start);
-		host.StandardInput.Write(string.Join("\n", commands.SelectMany(c => c)) + "\n");
-		host.StandardInput.Close();
-		string output = host.StandardOutput.ReadToEnd();
+		Task<string> output = host.StandardOutput.ReadToEndAsync();
+		try
+		{
+			host.StandardInput.Write(string.Join("\n", commands.SelectMany(c => c)) + "\n");
+			host.StandardInput.Close();
+		}
+		catch (IOException)
+		{
+			// The game quit before it read every command.
+		}
 		host.WaitForExit();
 		Assert.Equal(0, host.ExitCode);
-		return output;
+		return output.Result;
 	}
 
 	public static IEnumerable<string> Repeat(int count, params string[] commands) => Enumerable.Repeat(commands, count).SelectMany(c => c);
@@ -45,6 +53,11 @@ static class Host
 
 	public static string[] Lines(string screen, string name) =>
 		screen.Split('\n').Where(l => l.StartsWith(name)).ToArray();
+
+	/// <summary>
+	/// The obstacles on the screen: Laser and its index in Game_Controller.lasers.
+	/// </summary>
+	public static string[] Lasers(string screen) => Regex.Matches(screen, @"^Laser \d+ .*$", RegexOptions.Multiline).Select(m => m.Value).ToArray();
 
 	public static float X(string line) => Position(line)[0];
 	public static float Y(string line) => Position(line)[1];
