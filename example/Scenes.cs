@@ -119,19 +119,26 @@ public static class Scenes
 		{
 		case 0:
 			root.AddComponent<Side2Wall_Main>();
-			Parts(root, Part<Side2Wall_one>, Part<Side2Wall__two>);
+			Part<Side2Wall_one>(root);
+			Part<Side2Wall__two>(root);
 			break;
 		case 1:
 			root.AddComponent<Side_Moving_Lazers>();
-			Parts(root, Part<Two_Side_Lazers_Nside>, Part<Two_Side_Lasers_Pside>);
+			Part<Two_Side_Lazers_Nside>(root);
+			Part<Two_Side_Lasers_Pside>(root);
 			break;
 		case 2:
 			root.AddComponent<Three_Blink_lazers>();
-			Parts(root, Part<Blink_One>, Part<Blink_Three>, Part<Blink_Five>);
+			Part<Blink_One>(root);
+			Part<Blink_Three>(root);
+			Part<Blink_Five>(root);
 			break;
 		case 3:
 			root.AddComponent<RedLaserBlink>();
-			Parts(Next(root), Part<Blink_Two>, Part<Blink_Four>, Part<Blink_Six>);
+			Next(root);
+			Part<Blink_Two>(root);
+			Part<Blink_Four>(root);
+			Part<Blink_Six>(root);
 			break;
 		case 4:
 			root.AddComponent<Four_Paralell>();
@@ -144,19 +151,27 @@ public static class Scenes
 			break;
 		case 6:
 			root.AddComponent<Paralell_Cross>();
-			Parts(root, Part<Paracross_Nside>, Part<Paracross_Pside>, Part<Double_Paralell_Cross_Nside>, Part<Double_Paralell_Cross_Pside>);
+			Part<Paracross_Nside>(root);
+			Part<Paracross_Pside>(root);
+			Part<Double_Paralell_Cross_Nside>(root);
+			Part<Double_Paralell_Cross_Pside>(root);
 			break;
 		case 7:
 			root.AddComponent<parallel_lazer>();
-			Parts(root, Part<Paralell_Laser_Nside>, Part<Paralell_Laser_Pside>);
+			Part<Paralell_Laser_Nside>(root);
+			Part<Paralell_Laser_Pside>(root);
 			break;
 		case 8:
 			root.AddComponent<Paralell_Main_Script>();
-			Parts(Next(root), Part<Double_Lazer_One>, Part<Double_Lazer_Two>);
+			Next(root);
+			Part<Double_Lazer_One>(root);
+			Part<Double_Lazer_Two>(root);
 			break;
 		case 9:
 			root.AddComponent<Movement>();
-			Parts(Next(root), Part<Yellow_Cross_Nside>, Part<Yellow_Cross_Pside>);
+			Next(root);
+			Part<Yellow_Cross_Nside>(root);
+			Part<Yellow_Cross_Pside>(root);
 			break;
 		case 10:
 			Hit(Next(With<Laser_Mover_New>(root)));
@@ -178,12 +193,6 @@ public static class Scenes
 	}
 
 	static GameObject Next(GameObject main) => With<InitiateNextLaser>(main);
-
-	static void Parts(GameObject parent, params System.Func<GameObject, GameObject>[] parts)
-	{
-		foreach (System.Func<GameObject, GameObject> part in parts)
-			part(parent);
-	}
 
 	static GameObject Part<T>(GameObject parent) where T : MonoBehaviour, new()
 	{

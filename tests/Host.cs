@@ -51,6 +51,9 @@ static class Host
 	public static string Line(string screen, string name) =>
 		screen.Split('\n').FirstOrDefault(l => l.TrimStart().StartsWith(name + " ("));
 
+	/// <summary>
+	/// The lines of the objects at the top of the tree whose names start so.
+	/// </summary>
 	public static string[] Lines(string screen, string name) =>
 		screen.Split('\n').Where(l => l.StartsWith(name)).ToArray();
 
