@@ -35,6 +35,7 @@ public static class Scenes
 
 	static void Game()
 	{
+		Place(new GameObject("Main Camera") { tag = "MainCamera" }, 0f, 10f, -20f).AddComponent<Camera>().orthographicSize = 8f;
 		With<Text>(new GameObject("ScoreText") { tag = "ScoreText" });
 		Wall("Walls", -3.6f, 0.4f);
 		Wall("Walls", 3.6f, 0.4f);

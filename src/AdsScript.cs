@@ -89,8 +89,9 @@ public class AdsScript : MonoBehaviour {
 		
 		// Load a banner ad.
 		bannerView.LoadAd(createAdRequest());
-		// The banner starts hidden and appears only once the game is over.
+		// The banner starts hidden and appears only once the game is over, so show is set again.
 		bannerView.Hide ();
+		show = true;
 	}
 	
 	#region Banner callback handlers

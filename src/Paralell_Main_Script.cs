@@ -15,7 +15,7 @@ public class Paralell_Main_Script : MonoBehaviour {
 		vec3.y += 0.017f * (Time.deltaTime * 60);
 		t = 0.153f;
 		if(Input.GetKey(KeyCode.X)){
-			vec3.y += t;
+			vec3.y += t * (Time.deltaTime * 60);
 			t = 0;
 		}
 		foreach(Touch t2 in Input.touches){

@@ -16,10 +16,9 @@ public class RedLaserBlink : MonoBehaviour {
 		foreach(Touch t2 in Input.touches){
 			if (t2.phase == TouchPhase.Began || t2.phase == TouchPhase.Moved || t2.phase == TouchPhase.Stationary) {
 				vec3.y += t * (Time.deltaTime * 60);
+				// t is zeroed after the first active touch, so several fingers add the boost only once.
+				t = 0;
 			}
-			// t is cleared after every touch, active or not, so only the first touch in the list
-			// can add the boost.
-			t = 0;
 		}
 		if (vec3.y > 25) {
 			Destroy(gameObject);

@@ -11,11 +11,12 @@ public class Restart_Script : MonoBehaviour {
 	void Update () {
 		foreach(Touch t in Input.touches)
 		{
-			// Raw touch positions are screen pixels, so these bounds apply to pixel coordinates.
-			if(t.position.x >= -2.75f)
-				if(t.position.x <= -1.25f)
-					if(t.position.y >= 4f)
-						if(t.position.y <= 5f)
+			// Touch positions are screen pixels, so each is turned into a world point for these bounds.
+			Vector3 p = Camera.main.ScreenToWorldPoint (t.position);
+			if(p.x >= -2.75f)
+				if(p.x <= -1.25f)
+					if(p.y >= 4f)
+						if(p.y <= 5f)
 						{
 							dest_spidey.reStart ();
 							Application.LoadLevel ("Game");

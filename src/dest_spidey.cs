@@ -67,7 +67,10 @@ public class dest_spidey : MonoBehaviour {
 	}
 	void OnTriggerEnter (Collider g)
 	{
-		// Ad flag is set on any trigger contact, before the Laser tag check.
+		// Once the game is over, a further contact (another part of the obstacle) makes nothing again.
+		if (gameOver)
+			return;
+		// Ad flag is set on any trigger contact in play, before the Laser tag check.
 		if (PlayerPrefs.GetInt ("noOfGames") == 0) {
 				AdsScript.displayInterstitial = true;
 		} else

@@ -42,6 +42,13 @@ public class GameOverTests
 		Assert.All(screens.Skip(death), s => Assert.Empty(Lasers(s)));
 		Assert.All(screens.Skip(death), s => Assert.Equal(Score(over), Score(s)));
 
+		// Seed 2 dies to several parts of one obstacle at once: the game ends once.
+		string[] parts = Screens(Play(new[] { "seed 2", "click touch", "frames 5" }, Die));
+		over = parts[Deaths(parts).Single()];
+		Assert.Single(Lines(over, "Laser blast"));
+		Assert.Single(Lines(over, "Explosion"));
+		Assert.Single(Lines(over, "Restart"));
+
 		string[] silent = Screens(Play(new[] { "click sound" }, ToGame, Die));
 		over = silent[Deaths(silent).Single()];
 		Assert.Null(Line(over, "Laser blast"));
@@ -83,7 +90,7 @@ public class GameOverTests
 	[Fact]
 	public void RestartScriptRestartsOnATouchInItsBoxOnly()
 	{
-		string[] screens = Screens(Play(ToGame, Repeat(30, "hold 10", "show"), new[] { "touch -2 6", "show", "touch 0 4.5", "show", "touch -2 4.5", "frames 1", "show" }));
+		string[] screens = Screens(Play(ToGame, Repeat(30, "hold 10", "show"), new[] { "touch 140 200", "show", "touch 240 125", "show", "touch 140 125", "frames 1", "show" }));
 		Assert.True(Dead(screens[^3]));
 		Assert.True(Dead(screens[^2]));
 		Assert.StartsWith("Game\n", screens[^1]);

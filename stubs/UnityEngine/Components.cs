@@ -21,6 +21,22 @@ namespace UnityEngine
 		public Vector3 velocity;
 	}
 
+	/// <summary>
+	/// An orthographic camera: orthographicSize is half the height of the world that the screen shows.
+	/// </summary>
+	public class Camera : Component
+	{
+		public float orthographicSize = 5f;
+
+		public static Camera main => GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>();
+
+		public Vector3 ScreenToWorldPoint(Vector3 position)
+		{
+			float unit = 2f * orthographicSize / Screen.height;
+			return transform.position + new Vector3((position.x - Screen.width / 2f) * unit, (position.y - Screen.height / 2f) * unit, position.z);
+		}
+	}
+
 	public class Animator : Component
 	{
 		readonly Dictionary<string, bool> flags = new Dictionary<string, bool>();

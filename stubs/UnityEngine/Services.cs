@@ -14,6 +14,15 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) => Engine.keys.Contains(key) && !Engine.lastKeys.Contains(key);
 	}
 
+	/// <summary>
+	/// A phone's screen in portrait, in pixels.
+	/// </summary>
+	public static class Screen
+	{
+		public static int width => 480;
+		public static int height => 800;
+	}
+
 	public static class Time
 	{
 		/// <summary>

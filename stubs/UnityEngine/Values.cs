@@ -12,6 +12,8 @@ namespace UnityEngine
 			this.x = x;
 			this.y = y;
 		}
+
+		public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0f);
 	}
 
 	public struct Vector3
