@@ -27,7 +27,7 @@ public class Four_Paralell : MonoBehaviour
 		// only once per object.
 		if (vec3.y > 10f && j == 0)
 		{
-			Game_Controller.xc = true;
+			Game_Controller.canSpawn = true;
 			j = 1;
 		}
 		// The object is removed only at y = 25, well after it has let the next obstacle spawn.

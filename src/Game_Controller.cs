@@ -11,10 +11,10 @@ public class Game_Controller : MonoBehaviour
 	public Vector3 spawnValues;
 	public int laserCount;
 	/// <summary>
-	/// xc gates spawning. It is cleared after each spawn and set again by an obstacle that passes y
-	/// = 10, so only one new obstacle comes at a time.
+	/// canSpawn gates spawning. It is cleared after each spawn and set again by an obstacle that
+	/// passes y = 10, so only one new obstacle comes at a time.
 	/// </summary>
-	public static bool xc;
+	public static bool canSpawn;
 	
 	
 	int history = -1;
@@ -32,19 +32,19 @@ public class Game_Controller : MonoBehaviour
 		startGame = false;
 		start = 0;
 		end = 5;
-		xc = true;
+		canSpawn = true;
 		StartCoroutine(SpawnWaves());
 	}
 	
 	IEnumerator SpawnWaves()
 	{
-		int o;
+		int index;
 		Quaternion spawnRotation = Quaternion.identity;
 		while (!dest_spidey.isGameOver())
 		{
-			while (xc == true && startGame == true)
+			while (canSpawn == true && startGame == true)
 			{
-				o = 0;
+				index = 0;
 				score = dest_spidey.getScore();
 				// Score moves the pool window [start, end) upward. For example, at a score of 500,
 				// pools 6 to 11 can be chosen.
@@ -67,71 +67,71 @@ public class Game_Controller : MonoBehaviour
 					end = 18;
 					start = 10;
 				}
-				int count;
+				int pool;
 				do
 				{
 					// The integer Random.Range excludes end. The loop redraws until the pool
 					// differs from the last one, which needs at least two pools in the window.
-					count = Random.Range (start, end);
-				}while (count == history);
-				history = count;
+					pool = Random.Range (start, end);
+				}while (pool == history);
+				history = pool;
 				// Each pool maps to a block of prefab indices. For example, pool 2 gives an index
 				// from 9 to 13.
-				switch (count)
+				switch (pool)
 				{
 				case 0:
-					o = Random.Range (0, 5);
+					index = Random.Range (0, 5);
 					break;
 				case 1:
-					o = Random.Range (5, 9);
+					index = Random.Range (5, 9);
 					break;
 				case 2:
-					o = Random.Range (9, 14);
+					index = Random.Range (9, 14);
 					break;
 				case 3:
-					o = Random.Range (14, 19);
+					index = Random.Range (14, 19);
 					break;
 				case 4:
-					o = Random.Range (19, 24);
+					index = Random.Range (19, 24);
 					break;
 				case 5:
-					o = Random.Range (24, 29);
+					index = Random.Range (24, 29);
 					break;
 				case 6:
-					o = Random.Range (29, 34);
+					index = Random.Range (29, 34);
 					break;
 				case 7:
-					o = Random.Range (34, 39);
+					index = Random.Range (34, 39);
 					break;
 				case 8:
-					o = Random.Range (39, 44);
+					index = Random.Range (39, 44);
 					break;
 				case 9:
-					o = Random.Range (44, 49);
+					index = Random.Range (44, 49);
 					break;
 				case 10:
-					o = Random.Range (49, 54);
+					index = Random.Range (49, 54);
 					break;
 				case 11:
-					o = Random.Range (54, 59);
+					index = Random.Range (54, 59);
 					break;
 				case 12:
-					o = Random.Range (59, 63);
+					index = Random.Range (59, 63);
 					break;
 				case 13:
-					o = Random.Range (63, 68);
+					index = Random.Range (63, 68);
 					break;
 				case 14:
-					o = Random.Range (68, 72);
+					index = Random.Range (68, 72);
 					break;
 				case 15:
-					o = Random.Range (72, 76);
+					index = Random.Range (72, 76);
 					break;
 				case 16:
-					o = Random.Range (76, 80);
+					index = Random.Range (76, 80);
 					break;
 				case 17:
-					o = 80;
+					index = 80;
 					break;
 				}
 				// Picks a side. The float Random.Range between -2.12 and -2.1, or 2.12 and 2.1,
@@ -148,8 +148,8 @@ public class Game_Controller : MonoBehaviour
 					spawnValues.y = 2.1f;
 				}
 				Vector3 spawnPosition = new Vector3 (Random.Range(spawnValues.x, spawnValues.y), -2f, -10f);
-				Instantiate (lasers[o], spawnPosition, spawnRotation);
-				xc = false;
+				Instantiate (lasers[index], spawnPosition, spawnRotation);
+				canSpawn = false;
 				// This short wait after a spawn keeps the loop from spinning within one frame.
 				yield return new WaitForSeconds(0.05f);
 			}

@@ -18,7 +18,7 @@ public class InitiateNextLaser : MonoBehaviour
 		// The j flag limits this to a single trigger per object.
 		if (this.transform.position.y > 10f && j == 0)
 		{
-			Game_Controller.xc = true;
+			Game_Controller.canSpawn = true;
 			j = 1;
 		}
 	}

@@ -29,7 +29,7 @@ public class Paralell_Cross : MonoBehaviour
 		// Passing y = 10 reopens spawning for the next obstacle.
 		if (vec3.y > 10f && j == 0)
 		{
-			Game_Controller.xc = true;
+			Game_Controller.canSpawn = true;
 			j = 1;
 		}
 		if (vec3.y > 25f)

@@ -21,7 +21,7 @@ public class Side2Wall_Main : MonoBehaviour {
 		}
 		// j makes the flag get raised only once, the first time the wall passes y 10.
 		if (vec3.y > 10 && j == 0) {
-			Game_Controller.xc = true;
+			Game_Controller.canSpawn = true;
 			j = 1;
 		}
 		if (vec3.y > 30) {

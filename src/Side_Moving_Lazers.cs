@@ -21,9 +21,9 @@ public class Side_Moving_Lazers : MonoBehaviour {
 				t = 0;
 			}
 		}
-		// Raises Game_Controller.xc a single time when this set passes y 10.
+		// Raises Game_Controller.canSpawn a single time when this set passes y 10.
 		if (vec3.y > 10 && j == 0) {
-			Game_Controller.xc = true;
+			Game_Controller.canSpawn = true;
 			j = 1;
 		}
 		// Removed above y 25, after it has scrolled well past the flag point.

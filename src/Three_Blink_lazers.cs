@@ -19,9 +19,9 @@ public class Three_Blink_lazers : MonoBehaviour {
 				t = 0;
 			}
 		}
-		// j is 0 by default, so Game_Controller.xc gets set once when the set passes y 10.
+		// j is 0 by default, so Game_Controller.canSpawn gets set once when the set passes y 10.
 		if (vec3.y > 10 && j == 0) {
-				Game_Controller.xc = true;
+				Game_Controller.canSpawn = true;
 				j = 1;
 		}
 		// Destroyed above y 25.

@@ -27,7 +27,7 @@ public class parallel_lazer : MonoBehaviour {
 		// Flag check runs after the destroy check, but Destroy takes effect at frame end so the
 		// check still runs.
 		if (vec3.y > 10 && j == 0) {
-			Game_Controller.xc = true;
+			Game_Controller.canSpawn = true;
 			j = 1;
 		}
 	}
