@@ -2,19 +2,17 @@ using UnityEngine;
 
 public class BG_Controller : MonoBehaviour {
 	
-	public UnityEngine.GameObject[] sprites = new UnityEngine.GameObject[15];
-	public UnityEngine.GameObject[] Spider = new UnityEngine.GameObject[3];
-	public UnityEngine.GameObject Normal_Mountains;
-	public UnityEngine.GameObject Night_Mountains;
-	public UnityEngine.GameObject Yellow_Mountains;
-	public UnityEngine.GameObject Green_Mountains;
-	public UnityEngine.GameObject Music;
-	public UnityEngine.GameObject Summer_Mountains;
+	public GameObject[] sprites = new GameObject[15];
+	public GameObject[] Spider = new GameObject[3];
+	public GameObject Normal_Mountains;
+	public GameObject Night_Mountains;
+	public GameObject Yellow_Mountains;
+	public GameObject Green_Mountains;
+	public GameObject Music;
+	public GameObject Summer_Mountains;
 
-	int x;
-	int j;
-	public static int dmg;
-	int temp;
+	int spider;
+	public static int theme;
 	
 	void Start () {
 
@@ -22,48 +20,47 @@ public class BG_Controller : MonoBehaviour {
 		if (!dest_spidey.isGameOver () && Spider_Main_Instantiate.music)
 			Instantiate (Music);
 
-		// Theme is 0 to 4 because the int max of Random.Range is exclusive. dmg exposes it to
-		// other scripts.
-		x = Random.Range (0, 5);
-		j = Random.Range (0,3);
-		dmg = x;
+		// Theme is 0 to 4 because the int max of Random.Range is exclusive. It is static, so other
+		// scripts can read it.
+		theme = Random.Range (0, 5);
+		spider = Random.Range (0,3);
 		// Theme 1 always uses Spider[0]; the other themes pick any of the three.
-		if (x == 1)
-						j = 0;                    
-		Instantiate (Spider [j]);
+		if (theme == 1)
+						spider = 0;                    
+		Instantiate (Spider [spider]);
 
 		// Each theme spawns its mountains plus three sprites. Themes 3 and 4 share sprites 12-14,
 		// so the array needs at least 15 entries.
-		switch (x) {
+		switch (theme) {
 		case 0:
-			UnityEngine.GameObject.Instantiate (Normal_Mountains);
-			UnityEngine.GameObject.Instantiate (sprites [0]);
-			UnityEngine.GameObject.Instantiate (sprites [1]);
-			UnityEngine.GameObject.Instantiate (sprites [2]);
+			Instantiate (Normal_Mountains);
+			Instantiate (sprites [0]);
+			Instantiate (sprites [1]);
+			Instantiate (sprites [2]);
 			break;
 		case 1:
-			UnityEngine.GameObject.Instantiate (Night_Mountains);
-			UnityEngine.GameObject.Instantiate (sprites [3]);
-			UnityEngine.GameObject.Instantiate (sprites [4]);
-			UnityEngine.GameObject.Instantiate (sprites [5]);
+			Instantiate (Night_Mountains);
+			Instantiate (sprites [3]);
+			Instantiate (sprites [4]);
+			Instantiate (sprites [5]);
 			break;
 		case 2:
-			UnityEngine.GameObject.Instantiate (Summer_Mountains);
-			UnityEngine.GameObject.Instantiate (sprites [9]);
-			UnityEngine.GameObject.Instantiate (sprites [10]);
-			UnityEngine.GameObject.Instantiate (sprites [11]);
+			Instantiate (Summer_Mountains);
+			Instantiate (sprites [9]);
+			Instantiate (sprites [10]);
+			Instantiate (sprites [11]);
 			break;
 		case 3:
-			UnityEngine.GameObject.Instantiate (Yellow_Mountains);
-			UnityEngine.GameObject.Instantiate (sprites [12]);
-			UnityEngine.GameObject.Instantiate (sprites [13]);
-			UnityEngine.GameObject.Instantiate (sprites [14]);
+			Instantiate (Yellow_Mountains);
+			Instantiate (sprites [12]);
+			Instantiate (sprites [13]);
+			Instantiate (sprites [14]);
 			break;
 		case 4:
-			UnityEngine.GameObject.Instantiate (Green_Mountains);
-			UnityEngine.GameObject.Instantiate (sprites [12]);
-			UnityEngine.GameObject.Instantiate (sprites [13]);
-			UnityEngine.GameObject.Instantiate (sprites [14]);
+			Instantiate (Green_Mountains);
+			Instantiate (sprites [12]);
+			Instantiate (sprites [13]);
+			Instantiate (sprites [14]);
 			break;
 		
 		}

@@ -88,9 +88,9 @@ public class dest_spidey : MonoBehaviour {
 				Destroy(GameObject.FindGameObjectWithTag("BGMUZIC"));
 			}
 			Instantiate (blazt, v, id);
-			// BG_Controller.dmg picks the screen set; values 2 to 4 share index 3, and other
+			// BG_Controller.theme picks the screen set; values 2 to 4 share index 3, and other
 			// values show no screens.
-			switch (BG_Controller.dmg) {
+			switch (BG_Controller.theme) {
 				case(0):
 					Instantiate(GameOver[0]);
 					Instantiate(Screens[0]);
