@@ -6,7 +6,7 @@ public class Amusicscript : MonoBehaviour {
 	/// </summary>
 	int i = 1;
 	void Awake () {
-		if (Spider_Main_Instantiate.temp)
+		if (Spider_Main_Instantiate.playMusic)
 			this.gameObject.GetComponent<AudioSource>().Play ();
 	}
 	// Update is called once per frame
