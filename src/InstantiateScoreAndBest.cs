@@ -16,7 +16,7 @@ public class InstantiateScoreAndBest : MonoBehaviour
 	void Update () 
 	{
 		// Mirrors a static flag from Button_Activate each frame.
-		instantiate = Button_Activate.y;
+		instantiate = Button_Activate.buttonsActive;
 		// init keeps the score and best objects from being created more than once.
 		if(instantiate == true && init == 0)
 		{

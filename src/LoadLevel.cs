@@ -7,7 +7,7 @@ public class LoadLevel : MonoBehaviour
 	public void ReLoad()
 	{
 		// Acts only while the Button_Activate flag is set.
-		x = Button_Activate.y;
+		x = Button_Activate.buttonsActive;
 			if (x == true)
 			{
 			// Resets game state before the scene reloads.
@@ -18,7 +18,7 @@ public class LoadLevel : MonoBehaviour
 	}
 	public void Home()
 	{
-		x = Button_Activate.y;
+		x = Button_Activate.buttonsActive;
 		if (x == true)
 		{
 			dest_spidey.reStart();

@@ -45,7 +45,7 @@ public class dest_spidey : MonoBehaviour {
 		if (Input.GetKeyDown (KeyCode.Escape)) {
 			gameOver = false;
 			isbuttonactive = false;
-			Button_Activate.z = Button_Activate.y = false;
+			Button_Activate.gameEnded = Button_Activate.buttonsActive = false;
 			Application.LoadLevel("Main Screen");
 		}
 		if (isGameOver () != true && Game_Controller.startGame == true) {
@@ -141,7 +141,7 @@ public class dest_spidey : MonoBehaviour {
 	public static void reStart() {
 		gameOver = false;
 		isbuttonactive = false;
-		Button_Activate.z = Button_Activate.y = false;
+		Button_Activate.gameEnded = Button_Activate.buttonsActive = false;
 	}
 	public static float getScore(){
 		return scoreUpdate;
