@@ -6,8 +6,7 @@ public class dest_spidey : MonoBehaviour {
 	/// <summary>
 	/// Explosion spawn point used on laser hit.
 	/// </summary>
-	private Vector3 v = new Vector3 (0, 15.3f, -11);
-	private Quaternion id = Quaternion.identity;
+	private Vector3 explosionPoint = new Vector3 (0, 15.3f, -11);
 	public GameObject blazt, TandR, ribbon, laserblast,Ads, hand;
 	/// <summary>
 	/// Static so reStart and getScore can reach state across scripts and scene reloads.
@@ -87,7 +86,7 @@ public class dest_spidey : MonoBehaviour {
 			if(GameObject.FindGameObjectWithTag("BGMUZIC")!=null){
 				Destroy(GameObject.FindGameObjectWithTag("BGMUZIC"));
 			}
-			Instantiate (blazt, v, id);
+			Instantiate (blazt, explosionPoint, Quaternion.identity);
 			// BG_Controller.theme picks the screen set; values 2 to 4 share index 3, and other
 			// values show no screens.
 			switch (BG_Controller.theme) {
